@@ -602,7 +602,9 @@ namespace ProtoModels
 		[ProtoContract]
 		public class Promotion
 		{
+			[ProtoMember(1)]
 			public string ids;
+			[ProtoMember(2)]
 			public long timestamp;
 		}
 		[ProtoMember(1)]
